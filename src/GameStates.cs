@@ -1,0 +1,7 @@
+public enum GameStates {
+	LoadG,
+	LoadingS,
+	RunG,
+	PauseG,
+	GameOver
+}

@@ -1,0 +1,6 @@
+[System.Serializable]
+public class Unit {
+	public float DifLoc;
+	public float JumpDifLoc;
+	public float ShotDifLoc;
+}

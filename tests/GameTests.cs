@@ -1,0 +1,30 @@
+using UnityEngine;
+using Xunit;
+
+public class GameTests {
+	static GameManager Avviato() {
+		GameManager gm = Avvio.CreaGioco();
+		gm.gameObject.SendMessage("Start");
+		return gm;
+	}
+
+	[Fact]
+	public void AvvioCorsa() {
+		GameManager gm = Avviato();
+		Assert.Equal(GameStates.LoadG, gm.CurrentGameState);
+		gm.gameObject.SendMessage("Update");
+		Assert.Equal(GameStates.RunG, gm.CurrentGameState);
+		Assert.Equal(0, gm.ScenaC.idScena);
+		Assert.Same(gm.CurrentSceneObject.GetComponent<Scene>(), gm.ScenaC);
+		Assert.NotSame(gm.GOScene[0].GetComponent<Scene>(), gm.ScenaC);
+	}
+
+	[Fact]
+	public void PesiTuttiNulliScelgonoLaPrima() {
+		GameManager gm = Avviato();
+		foreach (Build b in gm.SBuild)
+			b.ProbScenario = AnimationCurve.Linear(0, 0, 1, 0);
+		gm.gameObject.SendMessage("Update");
+		Assert.Equal(0, gm.ScenaC.idScena);
+	}
+}
