@@ -65,6 +65,7 @@ public class GameManager : MonoBehaviour {
 	} 
 	private void DistruggiScenaCorrente()
 	{
+		UnitPercorseTotale += UnitaPercorseScenaCorrente;
 		UnitaPercorseScenaCorrente = 0;
 		Destroy(CurrentSceneObject);        
 	}

@@ -27,4 +27,19 @@ public class GameTests {
 		gm.gameObject.SendMessage("Update");
 		Assert.Equal(0, gm.ScenaC.idScena);
 	}
+
+	[Fact]
+	public void ProssimaScenaSegueLaCorsa() {
+		GameManager gm = Avviato();
+		gm.gameObject.SendMessage("Update");
+		GameObject vecchia = gm.CurrentSceneObject;
+		gm.UnitaPercorseScenaCorrente = gm.UnitPercorseMaxTeorico;
+		gm.CurrentGameState = GameStates.LoadG;
+		gm.gameObject.SendMessage("Update");
+		Assert.True(vecchia == null);
+		Assert.Equal(0, gm.UnitaPercorseScenaCorrente);
+		gm.CurrentGameState = GameStates.LoadG;
+		gm.gameObject.SendMessage("Update");
+		Assert.Equal(1, gm.ScenaC.idScena);
+	}
 }
