@@ -5,7 +5,6 @@ public static class Avvio {
 	// Two segment prefabs: segment 0 is favoured at the start of the run, segment 1 at its end.
 	public static GameManager CreaGioco() {
 		GameManager gm = new GameObject().AddComponent<GameManager>();
-		gm.player = new GameObject().AddComponent<Player>();
 		gm.GOScene = new GameObject[2];
 		gm.SBuild = new Build[2];
 		for (int i = 0; i < 2; i++) {

@@ -1,5 +1,4 @@
-// Plain stand-in for the Unity engine, which can't be had here: only the members that the scripts,
-// the start and the tests call. Nothing is drawn; example/Main.cs plays the engine's frames.
+// Plain stand-in for the Unity engine, which can't be had here: only the members that are called.
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
@@ -13,14 +12,14 @@ namespace UnityEngine {
 		static bool Vivo(Object o) {
 			return !(o is null) && !o.distrutto;
 		}
-		// As in the engine, a destroyed object compares equal to null.
+		// A destroyed object equals null.
 		public static bool operator ==(Object a, Object b) {
 			return !(Vivo(a) || Vivo(b)) || ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) {
 			return !(a == b);
 		}
-		// Copies the object and its components; references between them point at the copies.
+		// References between the copied components point at the copies.
 		public static GameObject Instantiate(GameObject originale) {
 			GameObject copia = new GameObject();
 			foreach (Component c in originale.componenti) {
@@ -38,9 +37,6 @@ namespace UnityEngine {
 		}
 		public static void Destroy(Object o) {
 			o.distrutto = true;
-			if (o is GameObject g)
-				foreach (Component c in g.componenti)
-					c.distrutto = true;
 		}
 	}
 
@@ -56,7 +52,6 @@ namespace UnityEngine {
 		public T GetComponent<T>() where T : Component {
 			return componenti.Find(c => c is T) as T;
 		}
-		// Calls the method of that name, public or not, on each component.
 		public void SendMessage(string nome, object valore = null) {
 			foreach (Component c in componenti) {
 				MethodInfo m = c.GetType().GetMethod(nome, Tutti);
@@ -71,7 +66,7 @@ namespace UnityEngine {
 	}
 
 	public class MonoBehaviour : Component {
-		// Runs the whole coroutine at once: the stand-in keeps no frames of its own.
+		// Runs the whole coroutine at once.
 		public void StartCoroutine(string nome) {
 			IEnumerator e = (IEnumerator)GetType().GetMethod(nome, Tutti).Invoke(this, null);
 			while (e.MoveNext()) {
@@ -96,7 +91,6 @@ namespace UnityEngine {
 		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd) {
 			return new AnimationCurve { t0 = timeStart, v0 = valueStart, t1 = timeEnd, v1 = valueEnd };
 		}
-		// Clamped at both ends, as the engine's curves are by default.
 		public float Evaluate(float time) {
 			return v0 + (v1 - v0) * System.Math.Clamp((time - t0) / (t1 - t0), 0, 1);
 		}

@@ -42,4 +42,20 @@ public class GameTests {
 		gm.gameObject.SendMessage("Update");
 		Assert.Equal(1, gm.ScenaC.idScena);
 	}
+
+	[Fact]
+	public void DifficoltaLocaleSugliUltimiSei() {
+		GameManager gm = Avvio.CreaGioco();
+		Assert.Equal(new[] { 1f, 1f, 1f }, Prodotti(gm));
+		for (int i = 0; i < 7; i++) {
+			gm.gameObject.SendMessage("OrdinaUPrecedenti", new UnitRecord { idUnita = i == 0 ? 1 : 0 });
+			if (i == 0)
+				Assert.Equal(new[] { 3f, 5f, 7f }, Prodotti(gm));
+		}
+		Assert.Equal(new[] { 64f, 64f, 64f }, Prodotti(gm));
+	}
+
+	static float[] Prodotti(GameManager gm) {
+		return new[] { gm.DifULoc(), gm.JumpDifULoc(), gm.ShotDifULoc() };
+	}
 }
