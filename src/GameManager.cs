@@ -20,7 +20,6 @@ public class GameManager : MonoBehaviour {
 	public UnitRecord[] UPrecedenti = new UnitRecord[6];
 	private Scene SceltaS()
 	{
-		Scene Sc;
 		float[] coef = new float[SBuild.Length];
 
 		float t;
@@ -43,8 +42,7 @@ public class GameManager : MonoBehaviour {
 			DistruggiScenaCorrente();
 
 		CurrentSceneObject = Instantiate(GOScene[Scelta]);
-		Sc = CurrentSceneObject.GetComponent<SceneRef>().Scena;
-		return Sc;
+		return CurrentSceneObject.GetComponent<SceneRef>().Scena;
 	}
 	void Start () {
 		Random.seed = (int)System.DateTime.Now.Ticks;
