@@ -126,7 +126,7 @@ public class GameManager : MonoBehaviour {
 	public float DifULoc()
 	{
 		float a = 1;
-		for (int i = 0; i < 6; i++)
+		for (int i = 0; i < UPrecedenti.Length; i++)
 		{
 			if (UPrecedenti[i] != null)
 				a *= SUnit[UPrecedenti[i].idUnita].DifLoc;
@@ -136,7 +136,7 @@ public class GameManager : MonoBehaviour {
 	public float JumpDifULoc()
 	{
 		float a = 1;
-		for (int i = 0; i < 6; i++)
+		for (int i = 0; i < UPrecedenti.Length; i++)
 		{
 			if (UPrecedenti[i] != null)
 				a *= SUnit[UPrecedenti[i].idUnita].JumpDifLoc;
@@ -146,7 +146,7 @@ public class GameManager : MonoBehaviour {
 	public float ShotDifULoc()
 	{
 		float a = 1;
-		for (int i = 0; i < 6; i++)
+		for (int i = 0; i < UPrecedenti.Length; i++)
 		{
 			if (UPrecedenti[i] != null)
 				a *= SUnit[UPrecedenti[i].idUnita].ShotDifLoc;
