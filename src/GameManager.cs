@@ -125,32 +125,32 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public float DifULoc()
 	{
-		float a = 1;
+		float prodotto = 1;
 		for (int i = 0; i < UPrecedenti.Length; i++)
 		{
 			if (UPrecedenti[i] != null)
-				a *= SUnit[UPrecedenti[i].idUnita].DifLoc;
+				prodotto *= SUnit[UPrecedenti[i].idUnita].DifLoc;
 		}
-		return a;
+		return prodotto;
 	}
 	public float JumpDifULoc()
 	{
-		float a = 1;
+		float prodotto = 1;
 		for (int i = 0; i < UPrecedenti.Length; i++)
 		{
 			if (UPrecedenti[i] != null)
-				a *= SUnit[UPrecedenti[i].idUnita].JumpDifLoc;
+				prodotto *= SUnit[UPrecedenti[i].idUnita].JumpDifLoc;
 		}
-		return a;
+		return prodotto;
 	}
 	public float ShotDifULoc()
 	{
-		float a = 1;
+		float prodotto = 1;
 		for (int i = 0; i < UPrecedenti.Length; i++)
 		{
 			if (UPrecedenti[i] != null)
-				a *= SUnit[UPrecedenti[i].idUnita].ShotDifLoc;
+				prodotto *= SUnit[UPrecedenti[i].idUnita].ShotDifLoc;
 		}
-		return a;
+		return prodotto;
 	}
 }
